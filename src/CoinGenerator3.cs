@@ -1,0 +1,116 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CoinGenerator3 : MonoBehaviour {
+	public GameObject character;
+	
+	public GameObject DiamondCenter;
+	public GameObject Diamondleft;
+	public GameObject Diamondright;
+
+	public GameObject coin1;
+	public GameObject coin2;
+	public GameObject coin3;
+	public GameObject coin4;
+	public GameObject coin5;
+	public GameObject coin6;
+	public GameObject coin7;
+	public GameObject coin8;
+	public GameObject coin9;
+	public GameObject coin10;
+	
+	/// <summary>
+	/// A pickup is recycled once the character passes it by 10 units. It is reactivated because
+	/// collecting it hides it.
+	/// </summary>
+	void Update () {
+		
+		if (character.transform.position.z > coin1.transform.position.z + 10)
+		{
+			coin1.SetActive (true);
+			// Right-lane coins go 100 ahead. For example, a character at z 500 puts all five at z
+			// 600, at the same spot.
+			coin1.transform.position = new Vector3 (3.7f, 1, character.transform.position.z + 100);
+			
+		}
+		
+		if (character.transform.position.z > coin2.transform.position.z + 10)
+		{
+			coin2.SetActive (true);
+			coin2.transform.position = new Vector3 (3.7f, 1, character.transform.position.z + 100);
+			
+		}
+		if (character.transform.position.z > coin3.transform.position.z + 10)
+		{
+			coin3.SetActive (true);
+			coin3.transform.position = new Vector3 (3.7f, 1, character.transform.position.z + 100);
+			
+		}
+		if (character.transform.position.z > coin4.transform.position.z + 10)
+		{
+			coin4.SetActive (true);
+			coin4.transform.position = new Vector3 (3.7f, 1, character.transform.position.z + 100);
+			
+		}
+		if (character.transform.position.z > coin5.transform.position.z + 10)
+		{
+			coin5.SetActive (true);
+			coin5.transform.position = new Vector3 (3.7f, 1, character.transform.position.z + 100);
+			
+		}
+		
+		
+		if (character.transform.position.z > coin6.transform.position.z + 10)
+		{
+			coin6.SetActive (true);
+			// Left-lane coins go 200 ahead of the character.
+			coin6.transform.position = new Vector3 (-3.7f, 1, character.transform.position.z + 200);
+		}
+		if (character.transform.position.z > coin7.transform.position.z + 10)
+		{
+			coin7.SetActive (true);
+			coin7.transform.position = new Vector3 (-3.7f, 1, character.transform.position.z + 200);
+			
+		}
+		if (character.transform.position.z > coin8.transform.position.z + 10)
+		{
+			coin8.SetActive (true);
+			coin8.transform.position = new Vector3 (-3.7f, 1, character.transform.position.z + 200);
+			
+		}
+		if (character.transform.position.z > coin9.transform.position.z + 10)
+		{
+			coin9.SetActive (true);
+			coin9.transform.position = new Vector3 (-3.7f, 1, character.transform.position.z + 200);
+			
+		}
+		if (character.transform.position.z > coin10.transform.position.z + 10)
+		{
+			coin10.SetActive (true);
+			coin10.transform.position = new Vector3 (-3.7f, 1, character.transform.position.z + 200);
+			
+		}
+		
+		
+		// Diamonds are staggered: center at 100, left at 150 and right at 200 ahead.
+		if (character.transform.position.z > DiamondCenter.transform.position.z + 10)
+		{
+			DiamondCenter.SetActive (true);
+			DiamondCenter.transform.position = new Vector3 (0, 1, character.transform.position.z + 100);
+			
+		}
+		if (character.transform.position.z > Diamondleft.transform.position.z + 10)
+		{
+			Diamondleft.SetActive (true);
+			Diamondleft.transform.position = new Vector3 (-3.7f, 1, character.transform.position.z + 150);
+			
+		}
+		if (character.transform.position.z > Diamondright.transform.position.z + 10)
+		{
+			Diamondright.SetActive (true);
+			Diamondright.transform.position = new Vector3 (3.7f, 1, character.transform.position.z + 200);
+			
+		}
+		
+	}
+}

@@ -1,0 +1,53 @@
+using UnityEngine;
+
+[System.Serializable]
+public class OnColliderforCoins:MonoBehaviour {
+	public AudioClip aud;
+	public int coincounter=0;
+	public AudioClip coinpickaudio;
+	public GameObject character;
+	public float sc;
+	public int audiocheck;
+
+	// Use this for initialization
+	public virtual void  Start (){
+		// Deletes every saved key whenever this object starts, including the coin total, the music
+		// setting and the character lock.
+		PlayerPrefs.DeleteAll();
+		
+		
+	}
+	
+	// Update is called once per frame
+	public virtual void  Update (){
+		 gameObject.active=true;
+		// This key is never written in these files, so it reads as 0 and the pickup sound is
+		// skipped unless something else sets it.
+		audiocheck = PlayerPrefs.GetInt("AudioOon");
+		
+		
+	}
+	
+	public virtual void  OnTriggerEnter (Collider tag){
+		
+		 // The tag checked is this object's own tag, not the tag of the collider that entered, so
+		 // any trigger contact counts.
+		 if(gameObject.tag == "Coins")
+		 {
+			 sc=PlayerPrefs.GetInt("coinscore");
+			
+			 // Adds one to the saved total and then hides the coin until the generator recycles
+			 // it.
+			 coincounter=(int)(sc+1);
+			 if(audiocheck==1)
+			 audio.PlayOneShot(aud);
+			 PlayerPrefs.SetInt("coinscore",coincounter);
+			 PlayerPrefs.Save();
+
+			 gameObject.SetActive(false);
+			 
+		 }
+		
+		
+	}
+}

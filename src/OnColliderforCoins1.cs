@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class OnColliderforCoins1 : MonoBehaviour
+{	
+	
+	public AudioClip aud;
+	public int coincounter;
+	public void Start () {
+		// This clears every PlayerPrefs key when the object starts, so coinscore, endind and
+		// CanPause reset each run.
+		PlayerPrefs.DeleteAll();
+	}
+
+	public void Update () {
+		
+		this.gameObject.active = true;
+		audiocheck=PlayerPrefs.GetInt("AudioOon");
+	}
+	
+	public AudioClip coinpickaudio;
+	public GameObject character;
+	public float sc;
+	public int audiocheck;
+	
+	public void  OnTriggerEnter (Collider tag){
+		
+		if( this.gameObject.tag == "Coins"){ 
+			
+			// The score is read back from PlayerPrefs on each pickup, so every coin shares one
+			// running total.
+			sc = PlayerPrefs.GetInt("coinscore");
+			coincounter = (int)(sc +1);
+			
+			
+			// Audio is read from "AudioOon", the key the tilt script writes.
+			if(audiocheck==1)
+			audio.PlayOneShot (aud);
+		
+			PlayerPrefs.SetInt("coinscore",coincounter);
+			PlayerPrefs.Save();		
+		
+			this.gameObject.SetActive (false);
+			
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class terrianRepeatformenu:MonoBehaviour {
+	
+	public GameObject character;
+	
+	// Update is called once per frame
+	public virtual void  Update (){
+		// Once the character is 150 units past this piece it jumps 370 ahead; for example, a piece
+		// at z 0 moves to z 370 when the character reaches z 150.
+		if(character.transform.position.z >= transform.position.z+150)
+		{
+			
+			float myz=transform.position.z+370;
+			Vector3 mypos=transform.position;
+			mypos.z=myz;
+			transform.position=mypos;
+		}
+	}
+}
