@@ -49,7 +49,7 @@ public class Tilting : MonoBehaviour {
 
 		pausescreencanvas.SetActive (false);
 
-		audiocheck = PlayerPrefs.GetInt ("AudioOn");
+		audiocheck = PlayerPrefs.GetInt ("AudioOon");
 		
 		if (audiocheck == 1)
 			AudioOn ();

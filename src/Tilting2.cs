@@ -46,8 +46,7 @@ public class Tilting2: MonoBehaviour{
 	scroecanvas.SetActive(false);
 	pausescreencanvas.SetActive(false);
 	
-	// This reads "AudioOn", while AudioOn and AudioOf write "AudioOon".
-	audiocheck = PlayerPrefs.GetInt("AudioOn"); 
+	audiocheck = PlayerPrefs.GetInt("AudioOon"); 
 	
 	if (audiocheck == 1)
 		AudioOn();

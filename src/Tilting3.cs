@@ -51,7 +51,7 @@ public class Tilting3 : MonoBehaviour
 		CanPause = false;
 		scroecanvas.SetActive (false);
 		this.pausescreencanvas.SetActive (false);
-		this.audiocheck = PlayerPrefs.GetInt ("AudioOn");
+		this.audiocheck = PlayerPrefs.GetInt ("AudioOon");
 		if(this.audiocheck==1)
 		{
 			this.AudioOn();
@@ -191,7 +191,6 @@ public class Tilting3 : MonoBehaviour
 		audiobutton.image.overrideSprite = audioon;
 		this.audio.PlayOneShot (this.aud);
 		this.audiooon = false;
-		// This saves "AudioOon" while Start reads "AudioOn"; the two keys differ.
 		PlayerPrefs.SetInt ("AudioOon", 1);
 		PlayerPrefs.Save ();
 	}
