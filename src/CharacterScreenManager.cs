@@ -66,6 +66,7 @@ public class CharacterScreenManager:MonoBehaviour {
 		if(character1.active==true)
 		{
 			PlayerPrefs.SetInt("charcterlock",1);
+			PlayerPrefs.SetInt("selectedcharacter",0);
 			Application.LoadLevel("StartScreen");
 		}
 		if(character2.active==true)
@@ -75,6 +76,7 @@ public class CharacterScreenManager:MonoBehaviour {
 			// branch passes after any earlier play of character one.
 			if(checkcharcterlock==1)
 			{
+				PlayerPrefs.SetInt("selectedcharacter",1);
 				Application.LoadLevel("StartScreen");
 			}else{
 				sorrypanel.active=true;
@@ -88,6 +90,7 @@ public class CharacterScreenManager:MonoBehaviour {
 			if(getcoinscore>=4000)
 			{
 	
+				PlayerPrefs.SetInt("selectedcharacter",2);
 				Application.LoadLevel("StartScreen");
 			}else{
 				sorrypanel.active=true;
@@ -99,6 +102,7 @@ public class CharacterScreenManager:MonoBehaviour {
 			if(getcoinscore>=7180)
 			{
 		
+				PlayerPrefs.SetInt("selectedcharacter",3);
 				Application.LoadLevel("StartScreen");
 			}else{
 				sorrypanel.active=true;
@@ -110,6 +114,7 @@ public class CharacterScreenManager:MonoBehaviour {
 			if(getcoinscore>=10000)
 			{
 		
+				PlayerPrefs.SetInt("selectedcharacter",4);
 				Application.LoadLevel("StartScreen");
 			}else{
 				sorrypanel.active=true;
