@@ -30,8 +30,8 @@ public class GameEndScript2 : MonoBehaviour
 
 	public virtual void Replay ()
 	{
-		// Replay always loads "StartScreen 1".
-		Application.LoadLevel ("StartScreen 1");
+		// Replay always loads "StartScreen 2".
+		Application.LoadLevel ("StartScreen 2");
 	}
 
 	public virtual void Main ()

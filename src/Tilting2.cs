@@ -191,7 +191,7 @@ public class Tilting2: MonoBehaviour{
 	Application.LoadLevel ("MainMenu");
 	}
 public void  restart (){
-	Application.LoadLevel ("StartScreen 1");
+	Application.LoadLevel ("StartScreen 2");
 	}
 	public void Play ()
 	{
