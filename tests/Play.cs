@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-public abstract class Play
+public abstract class Play : System.IDisposable
 {
 	protected static readonly string prefs = Path.Combine (Path.GetTempPath (), "runner-tests-" + System.Environment.ProcessId + ".txt");
 
@@ -18,6 +18,11 @@ public abstract class Play
 		Input.acceleration = new Vector3 ();
 		Engine.running = true;
 		Engine.loader = Game.Build;
+	}
+
+	public void Dispose ()
+	{
+		File.Delete (prefs);
 	}
 
 	/// <summary>Starts the program anew on the saved prefs, at the given scene.</summary>

@@ -6,6 +6,7 @@ public class RunTests : Play
 	public static readonly TheoryData<string, string> runs = new TheoryData<string, string> {
 		{ "StartScreen", "" }, { "StartScreen 1", "1" }, { "StartScreen 2", "2" }, { "StartScreen 3", "3" },
 	};
+	public static readonly TheoryData<string> scenes = new TheoryData<string> { "StartScreen", "StartScreen 1", "StartScreen 2", "StartScreen 3" };
 
 	/// <summary>Loads the run scene and waits out its countdown; the runner then runs.</summary>
 	static void Run (string scene)
@@ -82,8 +83,8 @@ public class RunTests : Play
 		Assert.Equal (-3.8f, Runner.x);
 	}
 
-	[Theory, MemberData (nameof (runs))]
-	public void SwipeHintShowsOnlyNearTheStart (string scene, string n)
+	[Theory, MemberData (nameof (scenes))]
+	public void SwipeHintShowsOnlyNearTheStart (string scene)
 	{
 		Run (scene);
 		Assert.True (Shown ("swappanel"));
@@ -92,8 +93,8 @@ public class RunTests : Play
 		Assert.False (Shown ("swappanel"));
 	}
 
-	[Theory, MemberData (nameof (runs))]
-	public void ObstaclesFollowTheDistanceBands (string scene, string n)
+	[Theory, MemberData (nameof (scenes))]
+	public void ObstaclesFollowTheDistanceBands (string scene)
 	{
 		Load (scene);
 		string[] cars = { "car1", "car2", "car3", "car4", "car5", "car5a" };
@@ -139,8 +140,8 @@ public class RunTests : Play
 		Assert.Null (Get<AudioSource> ("Diamondright").playing);
 	}
 
-	[Theory, MemberData (nameof (runs))]
-	public void PassedPickupsComeBackAheadInTheirLane (string scene, string n)
+	[Theory, MemberData (nameof (scenes))]
+	public void PassedPickupsComeBackAheadInTheirLane (string scene)
 	{
 		Load (scene);
 		Do ("wait 0.1");
@@ -155,8 +156,8 @@ public class RunTests : Play
 		Assert.Equal (121, Find ("Diamondleft").transform.position.z);
 	}
 
-	[Theory, MemberData (nameof (runs))]
-	public void CrashEndsTheGame (string scene, string n)
+	[Theory, MemberData (nameof (scenes))]
+	public void CrashEndsTheGame (string scene)
 	{
 		Run (scene);
 		Runner = new Vector3 (0, 1.06f, 39);
@@ -255,8 +256,8 @@ public class RunTests : Play
 		Assert.True (Get<Camera> ("cam1").enabled && !Get<Camera> ("cam2").enabled);
 	}
 
-	[Theory, MemberData (nameof (runs))]
-	public void SkyTurnsFromNightToDayAndBack (string scene, string n)
+	[Theory, MemberData (nameof (scenes))]
+	public void SkyTurnsFromNightToDayAndBack (string scene)
 	{
 		Load (scene);
 		Do ("wait 0.1");
@@ -271,8 +272,8 @@ public class RunTests : Play
 		Assert.Equal (0.5f, Get<Light> ("lgt").intensity);
 	}
 
-	[Theory, MemberData (nameof (runs))]
-	public void GroundLeapfrogsAhead (string scene, string n)
+	[Theory, MemberData (nameof (scenes))]
+	public void GroundLeapfrogsAhead (string scene)
 	{
 		Load (scene);
 		Runner = new Vector3 (0, 10, -85 + 220);
