@@ -110,10 +110,11 @@ public static class Game
 					field.SetValue (script, Make (name));
 				else if (typeof(Component).IsAssignableFrom (field.FieldType) && things.ContainsKey (name))
 					field.SetValue (script, Make (name).GetComponent (field.FieldType));
-				else if (typeof(UnityEngine.Object).IsAssignableFrom (field.FieldType) && !typeof(Component).IsAssignableFrom (field.FieldType) && field.FieldType != typeof(GameObject)) {
-					if (!assets.ContainsKey (name))
+				else if (field.FieldType == typeof(Sprite) || field.FieldType == typeof(AudioClip) || field.FieldType == typeof(Material)) {
+					if (!assets.ContainsKey (name)) {
 						assets[name] = (UnityEngine.Object)Activator.CreateInstance (field.FieldType);
-					assets[name].name = name;
+						assets[name].name = name;
+					}
 					field.SetValue (script, assets[name]);
 				}
 			}
@@ -152,7 +153,7 @@ public static class Game
 			MethodInfo method = script?.GetType ().GetMethod (target.Length > 1 ? target[1] : "", Type.EmptyTypes);
 			if (method == null || !method.IsPublic)
 				return false;
-			method.Invoke (script, BindingFlags.DoNotWrapExceptions, null, null, null);
+			Engine.events = () => method.Invoke (script, BindingFlags.DoNotWrapExceptions, null, null, null);
 			Frames (1);
 			return true;
 		case "swipe":
@@ -170,7 +171,7 @@ public static class Game
 	{
 		IEnumerable<GameObject> shown = Engine.objects.Where (o => o.active);
 		string Names (string kind) => string.Join (" ", shown.Where (o => things[o.name].kind == kind).Select (o => o.name));
-		GameObject runner = Engine.objects.Find (o => o.name == "character");
+		GameObject runner = Engine.objects.Find (o => o.name == "character"), light = Engine.objects.Find (o => o.name == "lgt");
 		string[] lines = {
 			"scene: " + Application.loadedLevelName,
 			runner == null ? "" : "runner: " + runner.transform.position + " " + runner.animation.playing,
@@ -179,7 +180,7 @@ public static class Game
 			"buttons: " + string.Join (" ", Engine.objects.Where (o => o.GetComponent<Button> () != null).Select (o => o.name + "=" + (o.GetComponent<Image> ()?.overrideSprite?.name ?? "-"))),
 			"cameras on: " + string.Join (" ", Engine.objects.Where (o => o.GetComponent<Camera> ()?.enabled == true).Select (o => o.name)),
 			"time scale: " + Time.timeScale.ToString (CultureInfo.InvariantCulture),
-			RenderSettings.skybox == null ? "" : "sky: " + RenderSettings.skybox.name + ", light " + Engine.objects.Find (o => o.name == "lgt")?.GetComponent<Light> ().intensity.ToString (CultureInfo.InvariantCulture),
+			light == null ? "" : "sky: " + RenderSettings.skybox?.name + ", light " + light.GetComponent<Light> ().intensity.ToString (CultureInfo.InvariantCulture),
 			"sounds: " + string.Join (" ", Engine.objects.Where (o => o.GetComponent<AudioSource> ()?.playing != null).Select (o => o.name + "=" + o.GetComponent<AudioSource> ().playing.name)),
 			"obstacles shown: " + Names ("obstacle"),
 			"pickups shown: " + Names ("pickup"),

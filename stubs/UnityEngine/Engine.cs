@@ -53,6 +53,8 @@ namespace UnityEngine
 
 		/// <summary>Makes the named scene's objects; the start program registers it.</summary>
 		public static Action<string> loader;
+		/// <summary>UI events for the next frame, sent after the Start calls and before Update, as a button press is.</summary>
+		public static Action events;
 		public static bool running = true;
 		public static readonly List<GameObject> objects = new List<GameObject> ();
 		internal static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour> ();
@@ -88,6 +90,9 @@ namespace UnityEngine
 					script.started = true;
 					Send (script, "Start");
 				}
+			Action now = events;
+			events = null;
+			now?.Invoke ();
 			foreach (MonoBehaviour script in scripts.ToArray ())
 				if (script.started && script.gameObject.active)
 					Send (script, "Update");
