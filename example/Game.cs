@@ -137,14 +137,20 @@ public static class Game
 		string arg = words.Length > 1 ? words[1].Trim () : "";
 		switch (words[0]) {
 		case "wait":
-			Frames ((int)Math.Round (float.Parse (arg, CultureInfo.InvariantCulture) / step));
+			if (!float.TryParse (arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
+				return false;
+			Frames ((int)Math.Round (seconds / step));
 			return true;
 		case "tilt":
-			Input.acceleration = new Vector3 (float.Parse (arg, CultureInfo.InvariantCulture), 0, 0);
+			if (!float.TryParse (arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float x))
+				return false;
+			Input.acceleration = new Vector3 (x, 0, 0);
 			Frames (1);
 			return true;
 		case "key":
-			Frames (1, i => Input.keys.Add (Enum.Parse<KeyCode> (arg)));
+			if (!Enum.TryParse (arg, out KeyCode key))
+				return false;
+			Frames (1, i => Input.keys.Add (key));
 			return true;
 		case "click":
 			string[] target = arg.Split ('.');
@@ -160,7 +166,8 @@ public static class Game
 			int[] way = new Dictionary<string, int[]> { ["left"] = new[] { -100, 0 }, ["right"] = new[] { 100, 0 }, ["up"] = new[] { 0, 100 }, ["down"] = new[] { 0, -100 } }.GetValueOrDefault (arg);
 			if (way == null)
 				return false;
-			Frames (3, i => Input.touches.Add (new Touch { phase = (TouchPhase)new[] { 0, 1, 3 }[i], position = new Vector2 (200 + (i > 0 ? way[0] : 0), 200 + (i > 0 ? way[1] : 0)) }));
+			TouchPhase[] phases = { TouchPhase.Began, TouchPhase.Moved, TouchPhase.Ended };
+			Frames (3, i => Input.touches.Add (new Touch { phase = phases[i], position = i == 0 ? new Vector2 (200, 200) : new Vector2 (200 + way[0], 200 + way[1]) }));
 			return true;
 		}
 		return false;
