@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -139,16 +140,14 @@ namespace UnityEngine
 		static void Touch ()
 		{
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)> ();
-			foreach (GameObject a in objects)
-				foreach (GameObject b in objects) {
-					Collider trigger = a.GetComponent<Collider> (), other = b.GetComponent<Collider> ();
-					if (trigger == null || other == null || !trigger.isTrigger || other.isTrigger || !a.active || !b.active || !trigger.Overlaps (other))
-						continue;
+			List<Collider> shown = objects.Where (o => o.active).Select (o => o.GetComponent<Collider> ()).Where (c => c != null).ToList ();
+			foreach (Collider trigger in shown.Where (c => c.isTrigger))
+				foreach (Collider other in shown.Where (c => !c.isTrigger && trigger.Overlaps (c))) {
 					now.Add ((trigger, other));
 					if (contacts.Contains ((trigger, other)))
 						continue;
-					Send (a, other);
-					Send (b, trigger);
+					Send (trigger.gameObject, other);
+					Send (other.gameObject, trigger);
 				}
 			contacts = now;
 		}

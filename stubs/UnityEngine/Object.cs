@@ -22,7 +22,7 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public readonly Transform transform;
 		internal readonly List<Component> components = new List<Component> ();
-		bool activeSelf = true;
+		public bool active = true;
 
 		public GameObject (string name)
 		{
@@ -31,14 +31,9 @@ namespace UnityEngine
 			Engine.objects.Add (this);
 		}
 
-		public bool active {
-			get { return activeSelf; }
-			set { activeSelf = value; }
-		}
-
 		public void SetActive (bool value)
 		{
-			activeSelf = value;
+			active = value;
 		}
 
 		public Animation animation { get { return GetComponent<Animation> (); } }
