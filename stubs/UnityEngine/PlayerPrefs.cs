@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class PlayerPrefs
 	{
-		static string file = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), "unity3d", "PlayerPrefs.txt");
+		static string file = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "unity3d", "PlayerPrefs.txt");
 		static SortedDictionary<string, int> values;
 
 		/// <summary>The file the values are read from and saved to; setting it reads them anew.</summary>
