@@ -11,9 +11,11 @@ public class OnColliderforCoins:MonoBehaviour {
 
 	// Use this for initialization
 	public virtual void  Start (){
-		// Deletes every saved key whenever this object starts, including the coin total, the music
-		// setting and the character lock.
-		PlayerPrefs.DeleteAll();
+		// Deletes the run's own keys whenever this object starts: the coin total and the crash and
+		// countdown flags.
+		PlayerPrefs.DeleteKey("coinscore");
+		PlayerPrefs.DeleteKey("endind");
+		PlayerPrefs.DeleteKey("CanPause");
 		
 		
 	}
@@ -21,8 +23,7 @@ public class OnColliderforCoins:MonoBehaviour {
 	// Update is called once per frame
 	public virtual void  Update (){
 		 gameObject.active=true;
-		// This key is never written in these files, so it reads as 0 and the pickup sound is
-		// skipped unless something else sets it.
+		// The run's audio switch saves this key, so the pickup sound follows it.
 		audiocheck = PlayerPrefs.GetInt("AudioOon");
 		
 		

@@ -6,9 +6,10 @@ public class OnColliderforCoins2 : MonoBehaviour
 	public AudioClip aud;
 	public int coincounter;
 	public void Start () {
-		// This clears every PlayerPrefs key when the object starts, so coinscore, endind and
-		// CanPause reset each run.
-		PlayerPrefs.DeleteAll();
+		// This clears coinscore, endind and CanPause when the object starts, so they reset each run.
+		PlayerPrefs.DeleteKey("coinscore");
+		PlayerPrefs.DeleteKey("endind");
+		PlayerPrefs.DeleteKey("CanPause");
 	}
 
 	public void Update () {

@@ -16,8 +16,10 @@ public class OnColliderforCoins3 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		// Clears all saved prefs when the level starts, so scores and stored flags begin at zero.
-		PlayerPrefs.DeleteAll ();
+		// Clears the run's saved coins and flags when the level starts, so they begin at zero.
+		PlayerPrefs.DeleteKey ("coinscore");
+		PlayerPrefs.DeleteKey ("endind");
+		PlayerPrefs.DeleteKey ("CanPause");
 		
 		
 	}

@@ -63,10 +63,13 @@ public class Tilting : MonoBehaviour {
 	}
 	/// <summary>
 	/// Runs after an up swipe. The 0.7 s wait is in scaled time, so at timeScale 0.3 it lasts about
-	/// 2.3 real seconds before the run pose, height, speed and main camera return.
+	/// 2.3 real seconds before the run pose, height, speed and main camera return, unless the run has
+	/// ended by then.
 	/// </summary>
 	public IEnumerator jump(){
 		yield return new WaitForSeconds (0.7f);
+		if (PlayerPrefs.GetInt ("endind") == 1)
+			yield break;
 		character.animation.Stop ("jump_pose");
 		Time.timeScale = 1;
 		character.animation.Play ("run");
@@ -195,6 +198,7 @@ public class Tilting : MonoBehaviour {
 						cam2.enabled = false;
 						cam3.enabled = true;
 						character.transform.position = new Vector3 (character.transform.position.x, 3.5f, character.transform.position.z);
+						StopAllCoroutines ();
 						StartCoroutine (jump ());
 						
 						// Sequence up

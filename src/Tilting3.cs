@@ -127,6 +127,14 @@ public class Tilting3 : MonoBehaviour
 			{
 				swappanel.active=true;
 			}
+			// A swipe counts once, at its release.
+			lp = fp;
+			for (var i = 0; i < Input.touchCount; ++i) {
+				if (Input.GetTouch (i).phase == TouchPhase.Began)
+					fp = lp = Input.GetTouch (i).position;
+				if (Input.GetTouch (i).phase == TouchPhase.Ended)
+					lp = Input.GetTouch (i).position;
+			}
 			// A drop of more than 80 in fp.y to lp.y triggers the jump pose, half-speed time and a
 			// lift to y 3.5.
 			if (fp.y - lp.y < -80) {
@@ -134,6 +142,7 @@ public class Tilting3 : MonoBehaviour
 				character.animation.Play ("jump_pose");
 				Time.timeScale = 0.5f;
 				character.transform.position = new Vector3(character.transform.position.x, 3.5f,character.transform.position.z);
+				StopAllCoroutines ();
 				StartCoroutine (jump ());
 			}
 		}
@@ -141,11 +150,13 @@ public class Tilting3 : MonoBehaviour
 
 	/// <summary>
 	/// Waits 0.3 s of scaled time, about 0.6 s real at timeScale 0.5, then restores speed and puts
-	/// the runner back at y 0.
+	/// the runner back at y 0, unless the run has ended by then.
 	/// </summary>
 	public virtual IEnumerator jump ()
 	{
 		yield return new WaitForSeconds (0.3f);
+		if (PlayerPrefs.GetInt ("endind") == 1)
+			yield break;
 		character.animation.Stop ("jump_pose");
 		Time.timeScale = 1;
 		character.transform.position = new Vector3 (character.transform.position.x, 0,character.transform.position.z);

@@ -64,6 +64,13 @@ public class RunTests : Play
 		Assert.Equal (1.06f, Runner.y);
 		Assert.Equal (1, Time.timeScale);
 		Assert.Equal ("run", Find ("character").animation.playing);
+		Run ("StartScreen 3");
+		Do ("swipe up");
+		Assert.Equal (3.5f, Runner.y);
+		Assert.Equal (0.5f, Time.timeScale);
+		Do ("wait 1");
+		Assert.Equal (0, Runner.y);
+		Assert.Equal (1, Time.timeScale);
 	}
 
 	[Theory]

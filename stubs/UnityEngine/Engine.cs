@@ -125,6 +125,11 @@ namespace UnityEngine
 			Step (c);
 		}
 
+		internal static void StopCoroutines (MonoBehaviour owner)
+		{
+			coroutines.RemoveAll (c => c.owner == owner);
+		}
+
 		static void Step (Coroutine c)
 		{
 			if (!c.routine.MoveNext ()) {

@@ -98,6 +98,11 @@ namespace UnityEngine
 		{
 			Engine.StartCoroutine (this, routine);
 		}
+
+		public void StopAllCoroutines ()
+		{
+			Engine.StopCoroutines (this);
+		}
 	}
 
 	public class Transform : Component

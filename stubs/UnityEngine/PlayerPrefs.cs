@@ -41,9 +41,9 @@ namespace UnityEngine
 			all[key] = value;
 		}
 
-		public static void DeleteAll ()
+		public static void DeleteKey (string key)
 		{
-			all.Clear ();
+			all.Remove (key);
 		}
 
 		public static void Save ()
