@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shows the saved score and coin count; it reads them again every frame.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Adds obstacles in bands by runner z: -60 to 800, 800 to 2200, 2200 to 3200, 3200 to 4200, then

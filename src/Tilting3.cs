@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 using System.Collections;
 
 /// <summary>

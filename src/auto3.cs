@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Moves the runner forward and raises its speed with distance travelled.
