@@ -42,7 +42,7 @@ public class CharacterScreenManager:MonoBehaviour {
 		getcoinscore=PlayerPrefs.GetInt("coinscore");
 		checkcharcterlock=PlayerPrefs.GetInt("charcterlock");
 		coinuhave.text=""+getcoinscore;
-		Screen.sleepTimeout =(int) SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		if(Input.GetKey(KeyCode.Escape))
 			ExitconformCanvas.SetActive(true);
 	}

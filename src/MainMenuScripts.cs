@@ -30,7 +30,7 @@ public class MainMenuScripts:MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		Screen.sleepTimeout =(int) SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		if(Input.GetKey(KeyCode.Escape))
 			ExitconformCanvas.SetActive(true);
 	

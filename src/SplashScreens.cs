@@ -19,7 +19,7 @@ public class SplashScreens:MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		Screen.sleepTimeout =(int) SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	public virtual IEnumerator BlinkText (){

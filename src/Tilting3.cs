@@ -66,8 +66,8 @@ public class Tilting3 : MonoBehaviour
 	{
 		// Read every frame so another script setting "endind" to 1 stops steering within a frame.
 		this.ei = PlayerPrefs.GetInt ("endind");
-		// -1 is SleepTimeout.NeverSleep, so a tilt-only game never lets the screen dim.
-		Screen.sleepTimeout = -1;
+		// A tilt-only game never lets the screen dim.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		if (Input.GetKey (KeyCode.Escape)) {
 			scroecanvas.SetActive (false);
 			ExitconformCanvas.SetActive (true);
