@@ -79,9 +79,8 @@ public class HudleRepeateScript:MonoBehaviour {
 				
 				if(car1.transform.position.z + 15 < character.transform.position.z)
 				{
-					float myz=car1.transform.position.z+100;
 					Vector3 mypos=car1.transform.position;
-					mypos.z=myz;
+					mypos.z+=100;
 					car1.transform.position=mypos;
 					
 				}
@@ -115,26 +114,23 @@ public class HudleRepeateScript:MonoBehaviour {
 			{
 				// The float Random.Range returns a value in the range 100 to 150 inclusive, so the
 				// gap in front of the car is random.
-				float myz=car1.transform.position.z+Random.Range(100,150);
 				Vector3 mypos=car1.transform.position;
-				mypos.z=myz;
+				mypos.z+=Random.Range(100,150);
 				car1.transform.position=mypos;
 				
 			}
 			 
 			if(car2.transform.position.z + 15 < character.transform.position.z)
 			{
-				float myz=car2.transform.position.z+Random.Range(70,150);
 				Vector3 mypos=car2.transform.position;
-				mypos.z=myz;
+				mypos.z+=Random.Range(70,150);
 				car2.transform.position=mypos;
 				
 			}
 			if(car3.transform.position.z + 15 < character.transform.position.z)
 			{
-				float myz=car3.transform.position.z+Random.Range(100,180);
 				Vector3 mypos=car3.transform.position;
-				mypos.z=myz;
+				mypos.z+=Random.Range(100,180);
 				car3.transform.position=mypos;
 				
 			}

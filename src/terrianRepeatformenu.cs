@@ -12,9 +12,8 @@ public class terrianRepeatformenu:MonoBehaviour {
 		if(character.transform.position.z >= transform.position.z+150)
 		{
 			
-			float myz=transform.position.z+370;
 			Vector3 mypos=transform.position;
-			mypos.z=myz;
+			mypos.z+=370;
 			transform.position=mypos;
 		}
 	}
