@@ -29,7 +29,7 @@ public class OnColliderforCoins:MonoBehaviour {
 		
 	}
 	
-	public virtual void  OnTriggerEnter (Collider tag){
+	public virtual void  OnTriggerEnter (Collider other){
 		
 		 // The tag checked is this object's own tag, not the tag of the collider that entered, so
 		 // any trigger contact counts.

@@ -23,7 +23,7 @@ public class OnColliderforCoins1 : MonoBehaviour
 	public float sc;
 	public int audiocheck;
 	
-	public void  OnTriggerEnter (Collider tag){
+	public void  OnTriggerEnter (Collider other){
 		
 		if( this.gameObject.tag == "Coins"){ 
 			

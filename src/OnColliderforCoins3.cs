@@ -33,7 +33,7 @@ public class OnColliderforCoins3 : MonoBehaviour {
 		
 	}
 	
-	public void OnTriggerEnter (Collider tag)
+	public void OnTriggerEnter (Collider other)
 	{
 		// Checks this object's own tag, not the tag of the collider that entered.
 		if (gameObject.tag == "Coins") 

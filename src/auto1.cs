@@ -11,8 +11,8 @@ public class auto1:MonoBehaviour {
 		// a new scene loads.
 		Time.timeScale=1;
 		
-		foreach(AnimationState i in animation){
-			i.speed=1;
+		foreach(AnimationState state in animation){
+			state.speed=1;
 		}
 	}
 	

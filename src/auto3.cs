@@ -18,8 +18,8 @@ public class auto3 : MonoBehaviour
 	public virtual void Start ()
 	{
 		Time.timeScale = 1;
-		foreach (AnimationState i in this.animation) {
-			i.speed = 1f;
+		foreach (AnimationState state in this.animation) {
+			state.speed = 1f;
 		}
 	}
 
