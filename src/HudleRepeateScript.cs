@@ -112,8 +112,8 @@ public class HudleRepeateScript:MonoBehaviour {
 			
 			if(car1.transform.position.z + 15 < character.transform.position.z)
 			{
-				// The float Random.Range returns a value in the range 100 to 150 inclusive, so the
-				// gap in front of the car is random.
+				// Random.Range on ints leaves out the upper end, so the gap in front of the car is
+				// random from 100 to 149.
 				Vector3 mypos=car1.transform.position;
 				mypos.z+=Random.Range(100,150);
 				car1.transform.position=mypos;
