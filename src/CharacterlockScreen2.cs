@@ -36,8 +36,4 @@ public class CharacterlockScreen2 : MonoBehaviour
 			player2.active = true;
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

@@ -84,8 +84,4 @@ public class CoinGenerator2 : MonoBehaviour
 			Diamondright.transform.position = new Vector3 (3.7f, 1, character.transform.position.z + 200);
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

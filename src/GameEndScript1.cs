@@ -32,8 +32,4 @@ public class GameEndScript1 : MonoBehaviour
 		// Replay always loads "StartScreen 1".
 		Application.LoadLevel ("StartScreen 1");
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

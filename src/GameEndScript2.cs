@@ -32,8 +32,4 @@ public class GameEndScript2 : MonoBehaviour
 		// Replay always loads "StartScreen 2".
 		Application.LoadLevel ("StartScreen 2");
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

@@ -121,8 +121,4 @@ public class HudleRepeateScript1 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

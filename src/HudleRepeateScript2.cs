@@ -121,8 +121,4 @@ public class HudleRepeateScript2 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

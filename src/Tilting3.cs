@@ -249,8 +249,4 @@ public class Tilting3 : MonoBehaviour
 			playpausebutton.image.overrideSprite = Playprite2;
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

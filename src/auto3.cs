@@ -39,8 +39,4 @@ public class auto3 : MonoBehaviour
 			character.transform.Translate (0f, 0f, this.speed * Time.deltaTime);
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

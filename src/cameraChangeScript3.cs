@@ -21,8 +21,4 @@ public class cameraChangeScript3 : MonoBehaviour
 		cam1.enabled = (!cam1.enabled);
 		cam2.enabled = (!cam2.enabled);
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

@@ -36,8 +36,4 @@ public class changesky3 : MonoBehaviour
 			this.Timer = 0f;
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

@@ -15,8 +15,4 @@ public class terrianRepeat3 : MonoBehaviour
 			this.transform.position = new Vector3(this.transform.position.x,this.transform.position.y,this.transform.position.z + 390);
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }
