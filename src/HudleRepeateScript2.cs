@@ -9,7 +9,7 @@ using UnityEngine;
 public class HudleRepeateScript2 : MonoBehaviour
 {
 	public GameObject character;
-	public float speed;
+	public float speed = 10f;
 	public GameObject car1;
 	public GameObject car2;
 	public GameObject car3;
@@ -21,11 +21,6 @@ public class HudleRepeateScript2 : MonoBehaviour
 	public GameObject berrier2;
 	public GameObject berrier3;
 	public GameObject berrier4;
-
-	public HudleRepeateScript2 ()
-	{
-		this.speed = 10f;
-	}
 
 	/// <summary>
 	/// Cars and the later barriers start hidden and are shown as the runner reaches each band.

@@ -8,12 +8,7 @@ using UnityEngine;
 public class auto3 : MonoBehaviour
 {
 	public GameObject character;
-	public float speed;
-
-	public auto3 ()
-	{
-		this.speed = 15f;
-	}
+	public float speed = 15f;
 
 	public virtual void Start ()
 	{
