@@ -81,7 +81,7 @@ public class HudleRepeateScript1 : MonoBehaviour
 					this.car1.transform.Translate (0f, 0f, this.speed * Time.deltaTime);
 					// A car more than 15 units behind the runner moves 100 ahead so it can be met
 					// again.
-					if (!(this.car1.transform.position.z + 15f >= this.character.transform.position.z)) {
+					if (this.car1.transform.position.z + 15f < this.character.transform.position.z) {
 						this.car1.transform.position = new Vector3(this.car1.transform.position.x,this.car1.transform.position.y,this.car1.transform.position.z + 100);
 					}
 				}
@@ -105,13 +105,13 @@ public class HudleRepeateScript1 : MonoBehaviour
 			this.car2.transform.Translate (0f, 0f, this.speed * Time.deltaTime);
 			this.car3.transform.Translate (0f, 0f, -(this.speed * Time.deltaTime));
 			// Random.Range on ints leaves out the upper end: 100 to 149 ahead.
-			if (!(this.car1.transform.position.z + 15f >= this.character.transform.position.z)) {
+			if (this.car1.transform.position.z + 15f < this.character.transform.position.z) {
 				this.car1.transform.position = new Vector3(this.car1.transform.position.x,this.car1.transform.position.y,this.car1.transform.position.z + UnityEngine.Random.Range (100, 150));
 			}
-			if (!(this.car2.transform.position.z + 15f >= this.character.transform.position.z)) {
+			if (this.car2.transform.position.z + 15f < this.character.transform.position.z) {
 				this.car2.transform.position = new Vector3(this.car2.transform.position.x,this.car2.transform.position.y,this.car2.transform.position.z + UnityEngine.Random.Range (70, 150));
 			}
-			if (!(this.car3.transform.position.z + 15f >= this.character.transform.position.z)) {
+			if (this.car3.transform.position.z + 15f < this.character.transform.position.z) {
 				this.car3.transform.position = new Vector3(this.car3.transform.position.x,this.car3.transform.position.y,this.car3.transform.position.z + UnityEngine.Random.Range (100, 180));
 			}
 		}
